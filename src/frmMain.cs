@@ -145,7 +145,9 @@ namespace DeskTopBackImg
             string ConfigFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\デスクトップの壁紙を定期的に自動変更\\";
             string settingFileName = ConfigFolder + "DeskTopImgSettings.dat";
 
-            // FileMode.Create replaces any earlier settings file completely.
+            // FileMode.Create replaces any earlier settings file completely; on a first run the
+            // folder is made first.
+            Directory.CreateDirectory(ConfigFolder);
             FileStream fs = new FileStream(settingFileName, FileMode.Create, FileAccess.Write);
             XmlSerializer xs = new XmlSerializer(typeof(DeskTopImgSettings));
             xs.Serialize(fs, DTIS);
