@@ -327,9 +327,8 @@ namespace DeskTopBackImg
             }
             
             string[] BkImgList;
-            // Files are added grouped by extension (bmp, png, gif, jpg, jpeg) and include
-            // subfolders, so in file-name order mode images go through one extension group before
-            // the next.
+            // Files are added one extension at a time (bmp, png, gif, jpg, jpeg) and include
+            // subfolders; the list is sorted afterwards, so file-name order mode goes by path.
             BkImgList = Directory.GetFiles(ImgFolder, "*.bmp", SearchOption.AllDirectories);
             foreach (string BkImgFile in BkImgList)
             {
@@ -355,6 +354,7 @@ namespace DeskTopBackImg
             {
                 DeskTopBackImg.Add(BkImgFile);
             }
+            DeskTopBackImg.Sort();
         }
 
         // 背景画像を変更する
