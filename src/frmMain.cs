@@ -205,6 +205,7 @@ namespace DeskTopBackImg
                 rdoWindowsDefalut.Enabled = false;
                 rdoOtherSelectFolder.Enabled = false;
                 txtSelectFolder.Enabled = false;
+                btnSelectFolder.Enabled = false;
                 timBkImgChange.Enabled = true;
                 cboHour.Enabled = false;
                 cboMinute.Enabled = false;
