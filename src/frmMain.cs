@@ -94,8 +94,9 @@ namespace DeskTopBackImg
             if (chkDispHideAppStart.Checked == true)
             {
                 // Minimizing here keeps the window from flashing on screen before Shown hides it.
+                // ShowInTaskbar is left alone: changing it here recreates the window in the middle
+                // of its first show, which Mono's Windows Forms never returns from.
                 this.WindowState = FormWindowState.Minimized;
-                this.ShowInTaskbar = false;
             }
 
         }
