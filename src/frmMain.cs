@@ -268,10 +268,9 @@ namespace DeskTopBackImg
         }
         private void timBkImgChange_Tick(object sender, EventArgs e)
         {
-            DateTime baTime = DateTime.Now;
             // Elapsed time is measured from StartTime, which is set when changing starts and again
             // after every change, so a manual "next" also restarts the countdown.
-            TimeSpan ts = baTime - StartTime;
+            TimeSpan ts = DateTime.Now - StartTime;
 
             // Only RestTime[0..2] (shown as hh:mm:ss) and RestTime[4] (whether time remains) are
             // read; once RestTime[4] is not above zero, the wallpaper changes and ChangeBkImage
