@@ -318,8 +318,7 @@ namespace DeskTopBackImg
                 // The parent of the system folder is taken and Web\Wallpaper appended; for example
                 // C:\Windows\System32 becomes C:\Windows\Web\Wallpaper.
                 ImgFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
-                int l = ImgFolder.LastIndexOf("\\");
-                ImgFolder = ImgFolder.Substring(0, l);
+                ImgFolder = ImgFolder.Substring(0, ImgFolder.LastIndexOf("\\"));
                 ImgFolder += "\\Web\\Wallpaper";
             }
             else if (rdoOtherSelectFolder.Checked == true)
